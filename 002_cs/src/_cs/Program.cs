@@ -1,0 +1,661 @@
+using FightLandloard.Modal;
+using System;
+using System.Collections.Generic;
+
+namespace FightLandloard.Test
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            CardGroupFactoryTest2();
+         
+            Console.ReadKey();
+
+        }
+
+        /// <summary>
+        /// 单牌判断测试
+        /// </summary>
+        static void SingleCardTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "4"));
+            list2.Add(new Card(2, "3"));
+            BaseCardGroup bg = new BaseCardGroup(list);
+            BaseCardGroup bg2 = new BaseCardGroup(list2);
+            bool isValid1 = bg.IsValid();
+            bool isValid2 = bg2.IsValid();
+            if (isValid1 && isValid2)
+            {
+                bool bRs = bg.CompareToOther(bg2);
+                Console.WriteLine(list[0].CardType.ToString() + list[0].CardcardStr + ">" + list2[0].CardType.ToString() + list2[0].CardcardStr + bRs.ToString());
+            }
+
+        }
+
+        /// <summary>
+        /// 一对牌判断
+        /// </summary>
+        static void DoubleCardTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "a"));
+            list.Add(new Card(3, "a"));
+            list2.Add(new Card(3, "10"));
+            list2.Add(new Card(4, "10"));
+            DoubleCardsGroup bg = new DoubleCardsGroup(list);
+            DoubleCardsGroup bg2 = new DoubleCardsGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            Console.WriteLine(list[0].CardType.ToString() + list[0].CardcardStr + ">" + list2[0].CardType.ToString() + list2[0].CardcardStr + bg.CompareToOther(bg2).ToString());
+
+        }
+
+
+        /// <summary>
+        /// 连对判断
+        /// </summary>
+        static void DoubleSeqTest()
+        {
+            //关键牌
+            Card c1 = new Card(3, "2");
+            //连对组
+            List<Card> list1 = new List<Card>();
+            List<Card> list2 = new List<Card>();
+
+            list1.Add(new Card(2, "a"));
+            list1.Add(new Card(3, "a"));
+            list1.Add(new Card(2, "q"));
+            list1.Add(new Card(3, "q"));
+            list1.Add(new Card(2, "k"));
+            list1.Add(new Card(3, "k"));
+            list1.Add(new Card(2, "j"));
+            list1.Add(new Card(3, "j"));
+
+            list2.Add(new Card(3, "2"));
+            list2.Add(new Card(4, "2"));
+            list2.Add(new Card(3, "3"));
+            list2.Add(new Card(4, "3"));
+            list2.Add(new Card(3, "4"));
+            list2.Add(new Card(4, "4"));
+            list2.Add(new Card(3, "5"));
+            list2.Add(new Card(4, "5"));
+
+            DoubleSeqGroup bg1 = new DoubleSeqGroup(list1);
+            DoubleSeqGroup bg2 = new DoubleSeqGroup(list2);
+            Console.WriteLine(bg1.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list1.Count; i++)
+            {
+                Console.Write(list1[i].CardType.ToString() + list1[i].CardcardStr);
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr);
+            }
+            Console.WriteLine(bg1.CompareToOther(bg2));
+
+
+        }
+
+        /// <summary>
+        /// 三张判断
+        /// </summary>
+        static void ThreeGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "a"));
+            list.Add(new Card(3, "a"));
+            list.Add(new Card(4, "a"));
+            list2.Add(new Card(3, "10"));
+            list2.Add(new Card(1, "10"));
+            list2.Add(new Card(2, "10"));
+            ThreeCardGroup bg = new ThreeCardGroup(list);
+            ThreeCardGroup bg2 = new ThreeCardGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+
+        }
+
+        /// <summary>
+        /// 三带一测试
+        /// </summary>
+        static void ThreeWithOneGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "a"));
+            list.Add(new Card(3, "a"));
+            list.Add(new Card(4, "a"));
+            list.Add(new Card(4, "3"));
+            list2.Add(new Card(3, "10"));
+            list2.Add(new Card(1, "10"));
+            list2.Add(new Card(2, "10"));
+            //带一的牌
+            list2.Add(new Card(1, "9"));
+
+            ThreeWithOneGroup bg = new ThreeWithOneGroup(list);
+            ThreeWithOneGroup bg2 = new ThreeWithOneGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+
+        }
+
+
+        /// <summary>
+        /// 三带二测试
+        /// </summary>
+        static void ThreeWithDoubleGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(3, "j"));
+            list.Add(new Card(4, "j"));
+            //带的对子
+            list.Add(new Card(4, "a"));
+            list.Add(new Card(2, "a"));
+            list2.Add(new Card(3, "10"));
+            list2.Add(new Card(1, "10"));
+            list2.Add(new Card(2, "10"));
+            //带的对子
+            list2.Add(new Card(1, "q"));
+            list2.Add(new Card(2, "q"));
+
+            BaseCardGroup bg = new ThreeWithTowGroup(list);
+            BaseCardGroup bg2 = new ThreeWithTowGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+
+        }
+
+        /// <summary>
+        /// 飞机不带测试
+        /// </summary>
+        static void PlaneWithNothingGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(3, "j"));
+            list.Add(new Card(4, "j"));
+            list.Add(new Card(3, "10"));
+            list.Add(new Card(1, "10"));
+            list.Add(new Card(2, "10"));
+            list2.Add(new Card(2, "8"));
+            list2.Add(new Card(3, "8"));
+            list2.Add(new Card(4, "8"));
+            list2.Add(new Card(3, "9"));
+            list2.Add(new Card(1, "9"));
+            list2.Add(new Card(2, "9"));
+            BaseCardGroup bg = new PlaneWithNothingGroup(list);
+            BaseCardGroup bg2 = new PlaneWithNothingGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+        /// <summary>
+        /// 飞机带单牌测试
+        /// </summary>
+        static void PlaneWithSingleGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "9"));
+            list.Add(new Card(3, "9"));
+            list.Add(new Card(4, "9"));
+            list.Add(new Card(4, "3"));
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(3, "j"));
+            list.Add(new Card(4, "j"));
+            list.Add(new Card(3, "3"));
+            list.Add(new Card(3, "10"));
+            list.Add(new Card(1, "10"));
+            list.Add(new Card(2, "10"));
+            list.Add(new Card(1, "3"));
+            //end
+            list2.Add(new Card(2, "q"));
+            list2.Add(new Card(3, "q"));
+            list2.Add(new Card(4, "q"));
+            list2.Add(new Card(4, "k"));
+            list2.Add(new Card(3, "k"));
+            list2.Add(new Card(1, "k"));
+            list2.Add(new Card(2, "k"));
+            list2.Add(new Card(1, "2"));
+
+            BaseCardGroup bg = new PlaneWithSingleGroup(list);
+            BaseCardGroup bg2 = new PlaneWithSingleGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+        /// <summary>
+        /// 飞机带对牌测试
+        /// </summary>
+        static void PlaneWithDoubleGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "9"));
+            list.Add(new Card(3, "9"));
+            list.Add(new Card(4, "9"));
+            list.Add(new Card(4, "4"));
+            list.Add(new Card(1, "4"));
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(3, "j"));
+            list.Add(new Card(4, "j"));
+            list.Add(new Card(4, "2"));
+            list.Add(new Card(1, "2"));
+            list.Add(new Card(3, "10"));
+            list.Add(new Card(1, "10"));
+            list.Add(new Card(2, "10"));
+            list.Add(new Card(4, "5"));
+            list.Add(new Card(1, "5"));
+
+            //end
+            list2.Add(new Card(2, "q"));
+            list2.Add(new Card(3, "q"));
+            list2.Add(new Card(4, "q"));
+            list2.Add(new Card(4, "3"));
+            list2.Add(new Card(2, "3"));
+            list2.Add(new Card(3, "k"));
+            list2.Add(new Card(1, "k"));
+            list2.Add(new Card(2, "k"));
+            list2.Add(new Card(1, "4"));
+            list2.Add(new Card(2, "4"));
+
+            list2.Add(new Card(3, "a"));
+            list2.Add(new Card(1, "a"));
+            list2.Add(new Card(2, "a"));
+            list2.Add(new Card(1, "5"));
+            list2.Add(new Card(2, "5"));
+
+            BaseCardGroup bg = new PlaneWithDoubleGroup(list);
+            BaseCardGroup bg2 = new PlaneWithDoubleGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+        /// <summary>
+        /// 单连
+        /// </summary>
+        static void SingleSeqGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(2, "3"));
+            list.Add(new Card(3, "4"));
+            list.Add(new Card(4, "5"));
+            list.Add(new Card(4, "6"));
+            list.Add(new Card(2, "7"));
+            list.Add(new Card(2, "8"));
+            list2.Add(new Card(3, "7"));
+            list2.Add(new Card(3, "8"));
+            list2.Add(new Card(1, "9"));
+            list2.Add(new Card(2, "10"));
+            list2.Add(new Card(1, "j"));
+            list2.Add(new Card(2, "q"));
+
+            BaseCardGroup bg = new SingleSeqGroup(list);
+            BaseCardGroup bg2 = new SingleSeqGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+
+        /// <summary>
+        /// 炸弹牌型测试
+        /// </summary>
+        static void BomGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(5, "1"));
+            list.Add(new Card(5, "3"));
+            
+            list2.Add(new Card(3, "2"));
+            list2.Add(new Card(4, "2"));
+            list2.Add(new Card(1, "2"));
+            list2.Add(new Card(2, "2"));
+
+            BaseCardGroup bg = new BomGroup(list);
+            BaseCardGroup bg2 = new BomGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+        /// <summary>
+        /// 炸弹带两单牌不良判断
+        /// </summary>
+        static void BomPlaneWithNothingGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(3, "9"));
+            list.Add(new Card(4, "9"));
+            list.Add(new Card(1, "9"));
+            list.Add(new Card(2, "9"));
+            list.Add(new Card(3, "8"));
+            list.Add(new Card(4, "8"));
+            list.Add(new Card(1, "8"));
+            list.Add(new Card(2, "8"));
+            list2.Add(new Card(3, "a"));
+            list2.Add(new Card(4, "a"));
+            list2.Add(new Card(1, "a"));
+            list2.Add(new Card(2, "a"));
+            list2.Add(new Card(3, "k"));
+            list2.Add(new Card(4, "k"));
+            list2.Add(new Card(1, "k"));
+            list2.Add(new Card(2, "k"));
+
+            BaseCardGroup bg = new BomPlaneWithNothingGroup(list);
+            BaseCardGroup bg2 = new BomPlaneWithNothingGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+
+        /// <summary>
+        /// 炸弹带两单牌良判断
+        /// </summary>
+        static void BomPlaneWithSingleGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(3, "9"));
+            list.Add(new Card(4, "9"));
+            list.Add(new Card(1, "9"));
+            list.Add(new Card(2, "9"));
+            list.Add(new Card(3, "8"));
+            list.Add(new Card(4, "8"));
+            list.Add(new Card(1, "8"));
+            list.Add(new Card(2, "8"));
+            list.Add(new Card(1, "7"));
+            list.Add(new Card(2, "10"));
+            list.Add(new Card(1, "5"));
+            list.Add(new Card(2, "6"));
+
+            list2.Add(new Card(3, "a"));
+            list2.Add(new Card(4, "a"));
+            list2.Add(new Card(1, "a"));
+            list2.Add(new Card(2, "a"));
+            list2.Add(new Card(3, "k"));
+            list2.Add(new Card(4, "k"));
+            list2.Add(new Card(1, "k"));
+            list2.Add(new Card(2, "k"));
+            list2.Add(new Card(1, "2"));
+            list2.Add(new Card(2, "3"));
+            list2.Add(new Card(1, "j"));
+            list2.Add(new Card(2, "5"));
+
+
+            BaseCardGroup bg = new BomPlaneWithSingleGroup(list);
+            BaseCardGroup bg2 = new BomPlaneWithSingleGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+
+        }
+        /// <summary>
+        /// 炸弹带两对牌测试
+        /// </summary>
+        static void BomPlaneWithDoubleGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(3, "9"));
+            list.Add(new Card(4, "9"));
+            list.Add(new Card(1, "9"));
+            list.Add(new Card(2, "9"));
+            list.Add(new Card(3, "8"));
+            list.Add(new Card(4, "8"));
+            list.Add(new Card(1, "8"));
+            list.Add(new Card(2, "8"));
+            list.Add(new Card(1, "10"));
+            list.Add(new Card(2, "10"));
+            list.Add(new Card(1, "5"));
+            list.Add(new Card(2, "5"));
+            list.Add(new Card(1, "j"));
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(1, "q"));
+            list.Add(new Card(2, "q"));
+
+            list2.Add(new Card(3, "a"));
+            list2.Add(new Card(4, "a"));
+            list2.Add(new Card(1, "a"));
+            list2.Add(new Card(2, "a"));
+            list2.Add(new Card(3, "k"));
+            list2.Add(new Card(4, "k"));
+            list2.Add(new Card(1, "k"));
+            list2.Add(new Card(2, "k"));
+            list2.Add(new Card(1, "2"));
+            list2.Add(new Card(2, "2"));
+            list2.Add(new Card(1, "3"));
+            list2.Add(new Card(2, "3"));
+            list2.Add(new Card(1, "q"));
+            list2.Add(new Card(2, "q"));
+            list2.Add(new Card(1, "6"));
+            list2.Add(new Card(2, "6"));
+
+
+            BaseCardGroup bg = new BomPlaneWithDoubleGroup(list);
+            BaseCardGroup bg2 = new BomPlaneWithDoubleGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.CompareToOther(bg2));
+        }
+
+
+        /// <summary>
+        /// 炸弹带两对牌与炸弹比较测试
+        /// </summary>
+        static void PlaneAndBomGroupTest()
+        {
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            list.Add(new Card(3, "9"));
+            list.Add(new Card(4, "9"));
+            list.Add(new Card(1, "9"));
+            list.Add(new Card(2, "9"));
+            list.Add(new Card(3, "8"));
+            list.Add(new Card(4, "8"));
+            list.Add(new Card(1, "8"));
+            list.Add(new Card(2, "8"));
+            list.Add(new Card(1, "10"));
+            list.Add(new Card(2, "10"));
+            list.Add(new Card(1, "5"));
+            list.Add(new Card(2, "5"));
+            list.Add(new Card(1, "j"));
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(1, "q"));
+            list.Add(new Card(2, "q"));
+
+            list2.Add(new Card(3, "2"));
+            list2.Add(new Card(4, "2"));
+            list2.Add(new Card(1, "2"));
+            list2.Add(new Card(2, "2"));
+
+
+
+            BaseCardGroup bg = new BomPlaneWithDoubleGroup(list);
+            BaseCardGroup bg2 = new BomGroup(list2);
+            Console.WriteLine(bg.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            for (int i = 0; i < list.Count; i++)
+            {
+                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+            }
+            Console.Write(">");
+            for (int i = 0; i < list2.Count; i++)
+            {
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+            }
+            Console.WriteLine(bg.IsBiggerThanOther(bg2));
+            Console.WriteLine(bg2.IsBiggerThanOther(bg));
+        }
+
+        static void CardGroupFactoryTest()
+        {
+            //三带二
+            CardGroupFactory  bgf = CardGroupFactory.CreateInstance();
+            Type bgType1 = typeof(ThreeWithTowGroup);
+            Type bgType2 = typeof(ThreeWithTowGroup);
+          
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+            
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(3, "j"));
+            list.Add(new Card(4, "j"));
+            list.Add(new Card(4, "a"));
+            list.Add(new Card(2, "a"));
+            list2.Add(new Card(3, "10"));
+            list2.Add(new Card(1, "10"));
+            list2.Add(new Card(2, "10"));
+            list2.Add(new Card(1, "q"));
+            list2.Add(new Card(2, "q"));
+
+            BaseCardGroup bg1 = bgf.CreateByCardType(bgType1, list);
+            BaseCardGroup bg2 = bgf.CreateByCardType(bgType2, list2);
+            Console.WriteLine(bg1.GetType().ToString());
+            Console.WriteLine(bg1.IsValid());
+            Console.WriteLine(bg2.IsValid());
+            Console.WriteLine("bg>bg2" + bg1.IsBiggerThanOther(bg2).ToString());
+            
+        }
+
+        static void CardGroupFactoryTest2()
+        {
+            //三带二
+            List<Card> list = new List<Card>();
+            List<Card> list2 = new List<Card>();
+
+            list.Add(new Card(2, "j"));
+            list.Add(new Card(3, "q"));
+            list.Add(new Card(4, "j"));
+            list.Add(new Card(4, "a"));
+            list.Add(new Card(2, "a"));
+            CardGroupFactory bgf = CardGroupFactory.CreateInstance();
+            BaseCardGroup bg1 = bgf.CreateByList(list);
+            if (bg1 !=null)
+            {
+                Console.WriteLine(bg1.GetType().ToString());
+            }
+          
+
+        }
+    }
+}

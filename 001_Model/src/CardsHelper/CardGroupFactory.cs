@@ -54,10 +54,10 @@ namespace FightLandloard.Modal
                     case 1:
                         return new BaseCardGroup(list); //单牌
                     case 2: //1.对牌，2.王炸
-                        if (list[0].CardType != 5) return new DoubleCardsGroup(list); else return new BomGroup(list);
-                    case 3: return new ThreeCardGroup(list);//3不带
+                        if (list[0].CardType != 5) return ValidOrNull(new DoubleCardsGroup(list)); else return new BomGroup(list);
+                    case 3: return ValidOrNull(new ThreeCardGroup(list));//3不带
                     case 4:
-                        if (list[0].CardNum != list[3].CardNum) return new ThreeWithOneGroup(list); else return new BomGroup(list);//判断4炸 3带1
+                        if (list[0].CardNum != list[3].CardNum) return ValidOrNull(new ThreeWithOneGroup(list)); else return new BomGroup(list);//判断4炸 3带1
                     case 5://判断单顺或 3带对
                         return CreateByType(LstCardTypeWhenNumEqu5, list);
 
@@ -65,7 +65,7 @@ namespace FightLandloard.Modal
                         return CreateByType(LstCardTypeWhenNumEqu6, list);
                     default: //7张的按单顺处理
 
-                        return new SingleSeqGroup(list);
+                        return ValidOrNull(new SingleSeqGroup(list));
                 }
             }
             else  //8张及以上牌型  
@@ -84,6 +84,16 @@ namespace FightLandloard.Modal
             }
             return null;
 
+        }
+
+        /// <summary>
+        /// 牌组有效时返回牌组，否则返回null
+        /// </summary>
+        /// <param name="bc"></param>
+        /// <returns></returns>
+        private BaseCardGroup ValidOrNull(BaseCardGroup bc)
+        {
+            return bc.IsValid() ? bc : null;
         }
 
         private BaseCardGroup CreateByType(Type t, List<Card> list)

@@ -26,7 +26,7 @@ namespace FightLandloard.Modal
         {
             if (CountG == 2)//王炸
             {
-                if (ListCards[0].CardNum == 51 || ListCards[1].CardNum == 53)
+                if (ListCards[0].CardNum == 51 && ListCards[1].CardNum == 53)
                 {
                     return true;
                 }

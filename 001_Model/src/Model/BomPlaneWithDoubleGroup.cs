@@ -49,7 +49,7 @@ namespace FightLandloard.Modal
                         break;
                     }
                 }
-                if (startNum == -1 || startNum % 2 != 0)
+                if (startNum == -1 || startNum % 2 != 0 || startNum + CountDui * 4 > CountG)
                 {
                     return false;
                 }

@@ -32,6 +32,7 @@ namespace FightLandloard.Modal
             }
             else
             {
+                LstBomG.Clear();
                 for (int i = 3; i < ListCards.Count; i += 4)
                 {
                     LstBomG.Add(new BomGroup(new List<Card>() { ListCards[i], ListCards[i - 1], ListCards[i - 2], ListCards[i - 3] }));

@@ -43,7 +43,7 @@ namespace FightLandloard.Modal
                         break;
                     }
                 }
-                if (startNum == -1)
+                if (startNum == -1 || startNum + CountDui * 4 > CountG)
                 {
                     return false;
                 }

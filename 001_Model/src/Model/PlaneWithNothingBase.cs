@@ -38,6 +38,7 @@ namespace FightLandloard.Modal
             }
             else
             {
+                ListThreeGroups.Clear();
                 for (int i = 3; i < this.ListCards.Count; i += 3)
                 {
                     if (ListCards[i].CardNum - ListCards[i - 3].CardNum != 1)

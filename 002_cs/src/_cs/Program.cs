@@ -8,7 +8,24 @@ namespace FightLandloard.Test
     {
         static void Main(string[] args)
         {
+            SingleCardTest();
+            DoubleCardTest();
+            DoubleSeqTest();
+            ThreeGroupTest();
+            ThreeWithOneGroupTest();
+            ThreeWithDoubleGroupTest();
+            PlaneWithNothingGroupTest();
+            PlaneWithSingleGroupTest();
+            PlaneWithDoubleGroupTest();
+            SingleSeqGroupTest();
+            BomGroupTest();
+            BomPlaneWithNothingGroupTest();
+            BomPlaneWithSingleGroupTest();
+            BomPlaneWithDoubleGroupTest();
+            PlaneAndBomGroupTest();
+            CardGroupFactoryTest();
             CardGroupFactoryTest2();
+            GameManageTest();
          
             Console.ReadKey();
 
@@ -656,6 +673,60 @@ namespace FightLandloard.Test
             }
           
 
+        }
+
+        /// <summary>
+        /// 一局游戏测试（自己随机出牌，左右两个机器人）
+        /// </summary>
+        static void GameManageTest()
+        {
+            GameManage gm = new GameManage();
+            gm.Play();
+            int maxScore = -1;
+            while (maxScore < 1)
+            {
+                BasePlayer self = gm.SetSelfPalyer();
+                RobotPlayer left = (RobotPlayer)gm.SetLeftPalyer();
+                RobotPlayer right = (RobotPlayer)gm.SetRightPlayer();
+                Console.Write("底牌:");
+                for (int i = 0; i < gm.listThree.Count; i++)
+                {
+                    Console.Write(gm.listThree[i].CardType.ToString() + gm.listThree[i].CardcardStr + " ");
+                }
+                Console.WriteLine();
+                maxScore = self.SendScore(new Random().Next(0, 4));
+                maxScore = Math.Max(maxScore, left.SendScore(left.RandomScore(maxScore)));
+                maxScore = Math.Max(maxScore, right.SendScore(right.RandomScore(maxScore)));
+                Console.WriteLine("叫分:" + self.IntCatchScore + " " + left.IntCatchScore + " " + right.IntCatchScore);
+                gm.DealLandlard();
+            }
+            Console.WriteLine("地主:" + gm.IndexCurrentPlayerIndex + " " + gm.ReturnCurrentPalyer().GetPlayerTyepName());
+
+            bool isLandlordWin;
+            while (!gm.IsGameEnd(out isLandlordWin))
+            {
+                BasePlayer p = gm.ReturnCurrentPalyer();
+                BaseCardGroup g = p is RobotPlayer ? p.PlayCard(gm.GetCardGroup(), null) : p.RandomSendCard(gm.GetCardGroup());
+                Console.Write(gm.IndexCurrentPlayerIndex + p.GetPlayerTyepName() + ":");
+                if (g != null)
+                {
+                    for (int i = 0; i < g.ListCards.Count; i++)
+                    {
+                        Console.Write(g.ListCards[i].CardType.ToString() + g.ListCards[i].CardcardStr + " ");
+                    }
+                    gm.SetCurrentGroup(g);
+                    gm.SetFirstSendPlayerIndex();
+                }
+                else
+                {
+                    Console.Write("不出 ");
+                    gm.SetOneTurnSendTimes();
+                    gm.DealJiaoFeng(g);
+                }
+                Console.WriteLine("剩" + p.LstCards.Count);
+                gm.SetSendCardIndex();
+            }
+            Console.WriteLine(isLandlordWin ? "地主赢" : "贫农赢");
         }
     }
 }

@@ -103,6 +103,10 @@ namespace FightLandloard.Modal
                 if (selfBoom == null) return false;
                 return selfBoom.CompareToOther(otherBoom);
             }
+            else if (selfBoom == null && oneC != null && oneC.GetType() != GetType())
+            {
+                return false;
+            }
             else
             {
                 return CompareToOther(oneC);

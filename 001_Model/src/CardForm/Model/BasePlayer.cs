@@ -63,7 +63,7 @@ namespace FightLandloard.Modal
         public BaseCardGroup SendCard(BaseCardGroup g, List<Card> list)
         {
             BaseCardGroup gNow = cardFactory.CreateByList(list);
-            if (gNow != null && gNow.IsBiggerThanOther(g))
+            if (gNow != null && (g == null || gNow.IsBiggerThanOther(g)))
             {
                 if (RemoveCard(list))
                 {
@@ -133,7 +133,7 @@ namespace FightLandloard.Modal
             if (g == null)
             {//随机出牌时，g是null，所以判断此时出牌的类型不能用(BaseCardGroup)g.GetType())
                 BaseCardGroup gc = cardFactory.CreateByList(list);
-                if (RemoveCard(list))
+                if (gc != null && RemoveCard(list))
                 {
                     this.CardNum = LstCards.Count;
                     return gc;

@@ -41,6 +41,14 @@ namespace FightLandloard.Tests
         }
 
         [Fact]
+        public void KindIsFoundWhereverItsPartsSitInSortedOrder()
+        {
+            Assert.IsType<FourWithSingleGroup>(Hand.Group("3 3 5 5 5 5"));
+            Assert.IsType<PlaneWithSingleGroup>(Hand.Group("5 5 5 6 6 6 7 7 7 9 10 j"));
+            Assert.IsType<PlaneWithDoubleGroup>(Hand.Group("5 5 5 6 6 6 7 7 7 9 9 10 10 j j"));
+        }
+
+        [Fact]
         public void BombBeatsOtherKindsAndOnlyBiggerBombBeatsBomb()
         {
             BaseCardGroup pair = Hand.Group("a a");

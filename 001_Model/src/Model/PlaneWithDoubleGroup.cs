@@ -44,7 +44,7 @@ namespace FightLandloard.Modal
                 {
                     if (ListCards[i - 1].CardNum == ListCards[i - 2].CardNum)
                     {
-                        if (ListCards[i].CardNum != ListCards[i - 1].CardNum)
+                        if (ListCards[i].CardNum != ListCards[i - 1].CardNum && (i < 3 || ListCards[i - 3].CardNum != ListCards[i - 1].CardNum))
                         {
                             pos = i - 1;
                             //从顺子到带二，越过不确定的部分（也没必要一定确认到）

@@ -56,7 +56,7 @@ namespace FightLandloard.Modal
                 }
                 for (int i = 1; i < CountG + 1; i++)
                 {
-                    if (ListCards[i].CardNum != ListCards[i - 1].CardNum)
+                    if (ListCards[i].CardNum != ListCards[i - 1].CardNum && (i < 2 || ListCards[i - 2].CardNum != ListCards[i - 1].CardNum))
                     {
                         pos = i - 1;
                         //从顺子到带二，越过不确定的部分（也没必要一定确认到）

@@ -33,9 +33,9 @@ namespace FightLandloard.Modal
 
             int bomIndex = -1;
 
-            for (int i = 1; i < CountG; i++)
+            for (int i = 1; i < CountG - 2; i++)
             {
-                if (ListCards[i].CardNum == ListCards[i - 1].CardNum)
+                if (ListCards[i + 2].CardNum == ListCards[i - 1].CardNum)
                 {
                     bomIndex = i - 1;
                     break;

@@ -27,7 +27,7 @@ namespace FightLandloard.Modal
         /// <summary>
         /// 牌的显示值（包括：3-10，a、j、q、k、2）
         /// </summary>
-        public string CardcardStr {
+        public string CardStr {
             get
             {
                 return cardStr;
@@ -128,7 +128,7 @@ namespace FightLandloard.Modal
         public Card(int ctype, string cardStr)
         {
             this.CardType = ctype;
-            this.CardcardStr = cardStr;
+            this.CardStr = cardStr;
         }
 
         public static string[] arr = new string[] { "a", "j", "q", "k", "2" };

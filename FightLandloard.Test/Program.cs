@@ -47,7 +47,7 @@ namespace FightLandloard.Test
             if (isValid1 && isValid2)
             {
                 bool bRs = bg.CompareToOther(bg2);
-                Console.WriteLine(list[0].CardType.ToString() + list[0].CardcardStr + ">" + list2[0].CardType.ToString() + list2[0].CardcardStr + bRs.ToString());
+                Console.WriteLine(list[0].CardType.ToString() + list[0].CardStr + ">" + list2[0].CardType.ToString() + list2[0].CardStr + bRs.ToString());
             }
 
         }
@@ -67,7 +67,7 @@ namespace FightLandloard.Test
             DoubleCardsGroup bg2 = new DoubleCardsGroup(list2);
             Console.WriteLine(bg.IsValid());
             Console.WriteLine(bg2.IsValid());
-            Console.WriteLine(list[0].CardType.ToString() + list[0].CardcardStr + ">" + list2[0].CardType.ToString() + list2[0].CardcardStr + bg.CompareToOther(bg2).ToString());
+            Console.WriteLine(list[0].CardType.ToString() + list[0].CardStr + ">" + list2[0].CardType.ToString() + list2[0].CardStr + bg.CompareToOther(bg2).ToString());
 
         }
 
@@ -107,12 +107,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list1.Count; i++)
             {
-                Console.Write(list1[i].CardType.ToString() + list1[i].CardcardStr);
+                Console.Write(list1[i].CardType.ToString() + list1[i].CardStr);
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr);
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr);
             }
             Console.WriteLine(bg1.CompareToOther(bg2));
 
@@ -138,12 +138,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
 
@@ -172,12 +172,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
 
@@ -210,12 +210,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
 
@@ -246,12 +246,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -291,12 +291,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -348,12 +348,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -384,12 +384,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -416,12 +416,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -456,12 +456,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -507,12 +507,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
 
@@ -565,12 +565,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.CompareToOther(bg2));
         }
@@ -613,12 +613,12 @@ namespace FightLandloard.Test
             Console.WriteLine(bg2.IsValid());
             for (int i = 0; i < list.Count; i++)
             {
-                Console.Write(list[i].CardType.ToString() + list[i].CardcardStr + " ");
+                Console.Write(list[i].CardType.ToString() + list[i].CardStr + " ");
             }
             Console.Write(">");
             for (int i = 0; i < list2.Count; i++)
             {
-                Console.Write(list2[i].CardType.ToString() + list2[i].CardcardStr + " ");
+                Console.Write(list2[i].CardType.ToString() + list2[i].CardStr + " ");
             }
             Console.WriteLine(bg.IsBiggerThanOther(bg2));
             Console.WriteLine(bg2.IsBiggerThanOther(bg));
@@ -691,7 +691,7 @@ namespace FightLandloard.Test
                 Console.Write("底牌:");
                 for (int i = 0; i < gm.listThree.Count; i++)
                 {
-                    Console.Write(gm.listThree[i].CardType.ToString() + gm.listThree[i].CardcardStr + " ");
+                    Console.Write(gm.listThree[i].CardType.ToString() + gm.listThree[i].CardStr + " ");
                 }
                 Console.WriteLine();
                 maxScore = self.SendScore(new Random().Next(0, 4));
@@ -712,7 +712,7 @@ namespace FightLandloard.Test
                 {
                     for (int i = 0; i < g.ListCards.Count; i++)
                     {
-                        Console.Write(g.ListCards[i].CardType.ToString() + g.ListCards[i].CardcardStr + " ");
+                        Console.Write(g.ListCards[i].CardType.ToString() + g.ListCards[i].CardStr + " ");
                     }
                     gm.SetCurrentGroup(g);
                     gm.SetFirstSendPlayerIndex();

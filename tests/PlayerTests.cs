@@ -25,7 +25,7 @@ namespace FightLandloard.Tests
             Assert.Null(p.PlayCard(Hand.Group("8 8"), Take(p, 0, 5)));
             Assert.Equal(6, p.LstCards.Count);
             Assert.NotNull(p.PlayCard(Hand.Group("8 8"), Take(p, 3, 4)));
-            Assert.Equal("5 7 7 2", string.Join(" ", p.LstCards.ConvertAll(c => c.CardcardStr)));
+            Assert.Equal("5 7 7 2", string.Join(" ", p.LstCards.ConvertAll(c => c.CardStr)));
             Assert.NotNull(p.SendCard(Hand.Group("6"), Take(p, 3)));
             Assert.Null(p.SendCard(Hand.Group("8 8"), Take(p, 1, 2)));
             Assert.Equal(3, p.LstCards.Count);

@@ -4,7 +4,7 @@ namespace FightLandloard.Modal
 {
     public class FourWithSingleGroup : BaseCardGroup
     {
-        public List<Card> SingleCard;
+        public List<Card> SingleCards;
         public BomGroup Bom;
         int CountG;
 
@@ -16,7 +16,7 @@ namespace FightLandloard.Modal
         {
 
             CountG = list.Count;
-            SingleCard = new List<Card>();
+            SingleCards = new List<Card>();
         }
 
 
@@ -45,17 +45,17 @@ namespace FightLandloard.Modal
 
             for (int i = 0; i < bomIndex; i++)
             {
-                SingleCard.Add(ListCards[i]);
+                SingleCards.Add(ListCards[i]);
             }
 
             Bom = new BomGroup(new List<Card>() { ListCards[bomIndex], ListCards[bomIndex + 1], ListCards[bomIndex + 2], ListCards[bomIndex + 3] });
 
             for (int i = (bomIndex + 4); i < CountG; i++)
             {
-                SingleCard.Add(ListCards[i]);
+                SingleCards.Add(ListCards[i]);
             }
 
-            if (Bom != null && SingleCard != null)
+            if (Bom != null && SingleCards != null)
             {
                 return Bom.IsValid(); ;
             }

@@ -47,7 +47,6 @@ namespace FightLandloard.Modal
         {
             SingleCard = c;
             cardNum = c.CardNum;
-            cardNum = c.CardNum;
             ListCards = new List<Card>() { c };
         }
 

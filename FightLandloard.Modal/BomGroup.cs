@@ -87,8 +87,7 @@ namespace FightLandloard.Modal
         /// <returns></returns>
         public int CompareTo(BomGroup other)
         {
-            int i = ListCards[0].CardNum - other.ListCards[0].CardNum;
-            return i;
+            return ListCards[0].CardNum - other.ListCards[0].CardNum;
         }
     }
 }

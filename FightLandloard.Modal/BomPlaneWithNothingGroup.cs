@@ -50,7 +50,7 @@ namespace FightLandloard.Modal
                             return false;
                         }
                     }
-                    return true; ;
+                    return true;
                 }
             }
         }

@@ -87,7 +87,7 @@ namespace FightLandloard.Modal
                             }
                         }
                     }
-                    return true; ;
+                    return true;
                 }
             }
         }

@@ -36,7 +36,6 @@ namespace FightLandloard.Modal
             {
                 if (arr.Contains(value))
                 {
-                    cardStr = value;
                     if (value == "j")
                     {
                         cardNum = 11;

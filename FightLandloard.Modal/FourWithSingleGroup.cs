@@ -57,7 +57,7 @@ namespace FightLandloard.Modal
 
             if (Bom != null && SingleCards != null)
             {
-                return Bom.IsValid(); ;
+                return Bom.IsValid();
             }
             else
             {

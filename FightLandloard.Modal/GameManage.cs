@@ -52,14 +52,13 @@ namespace FightLandloard.Modal
 
             for (int i = 1; i < 5; i++)
             {
-                int index = i;
                 for (int j = 2; j < 11; j++)
                 {
-                    Cards.Add(new Card(index, j.ToString()));
+                    Cards.Add(new Card(i, j.ToString()));
                 }
                 for (int j = 0; j < arr.Length; j++)
                 {
-                    Cards.Add(new Card(index, arr[j]));
+                    Cards.Add(new Card(i, arr[j]));
                 }
             }
             Cards.Add(new Card(5, "1"));
@@ -155,8 +154,7 @@ namespace FightLandloard.Modal
 
             for (int j = IntCallIndex; j < IntCallIndex + 3; j++)
             {
-                int score1 = GamePlayer[j % 3].IntCatchScore;
-                arr[j % 3] = score1;
+                arr[j % 3] = GamePlayer[j % 3].IntCatchScore;
             }
 
             int maxScore = 0;

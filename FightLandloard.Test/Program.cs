@@ -77,8 +77,6 @@ namespace FightLandloard.Test
         /// </summary>
         static void DoubleSeqTest()
         {
-            //关键牌
-            Card c1 = new Card(3, "2");
             //连对组
             List<Card> list1 = new List<Card>();
             List<Card> list2 = new List<Card>();

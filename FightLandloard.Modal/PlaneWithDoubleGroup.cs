@@ -15,8 +15,8 @@ namespace FightLandloard.Modal
         /// <summary>
         /// 构造函数中可以作为检查依据
         /// </summary>
-        /// <param name="card"></param>
-        public PlaneWithDoubleGroup(List<Card> card) : base(card)
+        /// <param name="list"></param>
+        public PlaneWithDoubleGroup(List<Card> list) : base(list)
         {
             ListThreeGroups = new List<ThreeCardGroup>();
             ListDoubles = new List<DoubleCardsGroup>();

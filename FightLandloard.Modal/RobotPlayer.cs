@@ -36,7 +36,7 @@ namespace FightLandloard.Modal
         /// <summary>
         /// 出牌
         /// </summary>
-        /// <param name="bg">获取上一个角色的牌组</param>
+        /// <param name="g">获取上一个角色的牌组</param>
         /// <param name="list">出牌  如果为null则不出牌</param>
         /// <returns></returns>
         /// 

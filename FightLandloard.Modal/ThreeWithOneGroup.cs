@@ -31,7 +31,7 @@ namespace FightLandloard.Modal
                 else if (ListCards[0].CardNum != ListCards[1].CardNum
                     && ListCards[1].CardNum == ListCards[2].CardNum)
                 {
-                    threeGroup = new ThreeCardGroup(new List<Card>() { ListCards[2], ListCards[2], ListCards[3] });
+                    threeGroup = new ThreeCardGroup(new List<Card>() { ListCards[1], ListCards[2], ListCards[3] });
                     bcOne = new BaseCardGroup(new List<Card>() { ListCards[0] });
                 }
                 if (threeGroup != null)

@@ -48,6 +48,7 @@ namespace FightLandloard.Modal
             SingleCard = c;
             cardNum = c.CardNum;
             ListCards = new List<Card>() { c };
+            CardLen = 1;
         }
 
         /// <summary>

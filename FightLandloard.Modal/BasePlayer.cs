@@ -67,6 +67,7 @@ namespace FightLandloard.Modal
             {
                 if (RemoveCard(list))
                 {
+                    this.CardNum = LstCards.Count;
                     return gNow;
                 }
                 else

@@ -16,7 +16,7 @@ namespace FightLandloard.Modal
             listCards.Sort();
             DuiZiCount = listCards.Count / 2;
             ListDbSeqs = new List<DoubleCardsGroup>();
-            for (int i = 0; i < DuiZiCount; i += 2)
+            for (int i = 0; i < DuiZiCount * 2; i += 2)
             {
                 ListDbSeqs.Add(new DoubleCardsGroup(new List<Card>() { listCards[i], listCards[i + 1] }));
             }
@@ -42,7 +42,7 @@ namespace FightLandloard.Modal
             {//两张重复的牌至少出现三次，说明双顺至少有三对
                 return false;
             }
-            ListDbSeqs = new List<DoubleCardsGroup>();
+            ListDbSeqs = new List<DoubleCardsGroup>() { new DoubleCardsGroup(new List<Card>() { ListCards[0], ListCards[1] }) };
             for (int i = 2; i < num; i += 2)
             {
                 if (ListCards[i + 1].CardNum - ListCards[i - 1].CardNum != 1)
@@ -57,6 +57,7 @@ namespace FightLandloard.Modal
                 {
                     return false;
                 }
+                ListDbSeqs.Add(new DoubleCardsGroup(new List<Card>() { ListCards[i], ListCards[i + 1] }));
 
             }
             return true;

@@ -42,6 +42,7 @@ namespace FightLandloard.Modal
                 }
             }
             if (bomIndex == -1 || bomIndex + 4 > CountG) return false;
+            SingleCards.Clear();
 
             for (int i = 0; i < bomIndex; i++)
             {

@@ -38,6 +38,8 @@ namespace FightLandloard.Modal
             else
             {
                 CountG = ListCards.Count / 5;
+                ListThreeGroups.Clear();
+                ListDoubles.Clear();
                 int pos = -1;
 
                 for (int i = 2; i < CountG * 2 + 1; i += 2)

@@ -91,6 +91,19 @@ namespace FightLandloard.Tests
             BaseCardGroup plane = Hand.Group("8 8 8 9 9 9");
             Assert.True(plane.IsValid());
             Assert.True(plane.CompareToOther(Hand.Group("5 5 5 6 6 6")));
+            FourWithSingleGroup four = (FourWithSingleGroup)Hand.Group("6 6 6 6 3 4");
+            Assert.True(four.CompareToOther(Hand.Group("5 5 5 5 3 9")));
+            Assert.Equal(2, four.SingleCards.Count);
+        }
+
+        [Fact]
+        public void GroupKeepsEveryPartAndItsLength()
+        {
+            DoubleSeqGroup seq = new DoubleSeqGroup(Hand.Of("3 3 4 4 5 5 6 6"));
+            Assert.Equal(4, seq.ListDbSeqs.Count);
+            Assert.True(seq.IsValid());
+            Assert.Equal(new[] { 3, 4, 5, 6 }, seq.ListDbSeqs.ConvertAll(d => d.cardNum));
+            Assert.Equal(1, new BaseCardGroup(new Card(1, "9")).CardLen);
         }
 
         [Fact]

@@ -45,6 +45,7 @@ namespace FightLandloard.Tests
             BasePlayer p = new BasePlayer(Hand.Of("3 5 7"), EnumPlayerType.PoorFarmer);
             Assert.NotNull(p.SendCard(null, Take(p, 1)));
             Assert.Equal(2, p.LstCards.Count);
+            Assert.Equal(2, p.CardNum);
         }
 
         [Fact]
